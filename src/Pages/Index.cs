@@ -133,28 +133,28 @@ namespace Paralegal.Pages
 
                             // All four skill items use the same chevron icon string; change each
                             // copy together to keep the list uniform.
-                            stack.OpenComponent<MudList>(56);
+                            stack.OpenComponent<MudList<string>>(56);
                             // pa-1 matches the padding of the paragraphs, and ma-5 adds margin so
                             // the list stands out from the text.
                             stack.AddAttribute(57, "Class", "pa-1 ma-5");
                             stack.AddAttribute(58, "ChildContent", (RenderFragment)(list =>
                             {
-                                list.OpenComponent<MudListItem>(59);
+                                list.OpenComponent<MudListItem<string>>(59);
                                 list.AddAttribute(60, "Icon", "<g><rect fill=\"none\" height=\"24\" width=\"24\"/></g><g><g><polygon points=\"15.5,5 11,5 16,12 11,19 15.5,19 20.5,12\"/><polygon points=\"8.5,5 4,5 9,12 4,19 8.5,19 13.5,12\"/></g></g>");
                                 list.AddAttribute(61, "Text", "Legal research and analysis, including a particular interest in counteranalysis");
                                 list.CloseComponent();
 
-                                list.OpenComponent<MudListItem>(62);
+                                list.OpenComponent<MudListItem<string>>(62);
                                 list.AddAttribute(63, "Icon", "<g><rect fill=\"none\" height=\"24\" width=\"24\"/></g><g><g><polygon points=\"15.5,5 11,5 16,12 11,19 15.5,19 20.5,12\"/><polygon points=\"8.5,5 4,5 9,12 4,19 8.5,19 13.5,12\"/></g></g>");
                                 list.AddAttribute(64, "Text", "Exceptional client service");
                                 list.CloseComponent();
 
-                                list.OpenComponent<MudListItem>(65);
+                                list.OpenComponent<MudListItem<string>>(65);
                                 list.AddAttribute(66, "Icon", "<g><rect fill=\"none\" height=\"24\" width=\"24\"/></g><g><g><polygon points=\"15.5,5 11,5 16,12 11,19 15.5,19 20.5,12\"/><polygon points=\"8.5,5 4,5 9,12 4,19 8.5,19 13.5,12\"/></g></g>");
                                 list.AddAttribute(67, "Text", "Drafting compelling, readable, and aesthetically pleasing documents");
                                 list.CloseComponent();
 
-                                list.OpenComponent<MudListItem>(68);
+                                list.OpenComponent<MudListItem<string>>(68);
                                 list.AddAttribute(69, "Icon", "<g><rect fill=\"none\" height=\"24\" width=\"24\"/></g><g><g><polygon points=\"15.5,5 11,5 16,12 11,19 15.5,19 20.5,12\"/><polygon points=\"8.5,5 4,5 9,12 4,19 8.5,19 13.5,12\"/></g></g>");
                                 list.AddAttribute(70, "Text", "Organizational system usage and design");
                                 list.CloseComponent();

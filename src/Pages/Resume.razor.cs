@@ -58,7 +58,7 @@ namespace Paralegal.Pages
                 panels.OpenComponent<MudExpansionPanel>(0);
                 panels.AddAttribute(1, "Class", "mud-theme-primary");
                 // The panel starts open, so degree details show without a click.
-                panels.AddAttribute(2, "IsInitiallyExpanded", true);
+                panels.AddAttribute(2, "Expanded", true);
                 panels.AddAttribute(3, "TitleContent", (RenderFragment)(title =>
                     AddText(title, Typo.h5, "Paralegal Studies - Associate's in Applied Science")));
                 panels.AddAttribute(4, "ChildContent", (RenderFragment)(body =>
@@ -142,7 +142,7 @@ namespace Paralegal.Pages
         {
             builder.OpenComponent<MudExpansionPanel>(0);
             builder.AddAttribute(1, "Class", "mud-theme-primary");
-            builder.AddAttribute(2, "IsInitiallyExpanded", true);
+            builder.AddAttribute(2, "Expanded", true);
             // The lambda captures title, employer and dates. They are read when the fragment
             // renders, not when AddJob runs.
             builder.AddAttribute(3, "TitleContent", (RenderFragment)(header =>
@@ -188,7 +188,7 @@ namespace Paralegal.Pages
         /// </summary>
         private static void AddDuty(RenderTreeBuilder builder, Duty duty)
         {
-            // No IsInitiallyExpanded is set, so duty panels use the MudExpansionPanel default.
+            // No Expanded is set, so duty panels use the MudExpansionPanel default.
             builder.OpenComponent<MudExpansionPanel>(0);
             builder.AddAttribute(1, "TitleContent", (RenderFragment)(title => AddText(title, Typo.h6, duty.Summary)));
             builder.AddAttribute(2, "ChildContent", (RenderFragment)(body =>

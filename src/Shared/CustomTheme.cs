@@ -11,26 +11,26 @@ namespace Paralegal.Shared
     {
         public CustomTheme()
         {
-            Palette.Primary = new("#245740");
-            Palette.Secondary = new("#7D5E34");
-            Palette.Tertiary = new("#6F2E43");
+            PaletteLight.Primary = new("#245740");
+            PaletteLight.Secondary = new("#7D5E34");
+            PaletteLight.Tertiary = new("#6F2E43");
             // Copies the colour value at construction, so a later change to Primary does not carry
             // over.
-            Palette.AppbarBackground = Palette.Primary;
-            Palette.AppbarText = (MudColor)Colors.Grey.Lighten5;
-            Palette.TextPrimary = (MudColor)Colors.Grey.Darken4;
-            Palette.DrawerIcon = (MudColor)Colors.Grey.Lighten5;
-            Palette.Warning = (MudColor)Colors.DeepOrange.Darken2;
+            PaletteLight.AppbarBackground = PaletteLight.Primary;
+            PaletteLight.AppbarText = (MudColor)Colors.Gray.Lighten5;
+            PaletteLight.TextPrimary = (MudColor)Colors.Gray.Darken4;
+            PaletteLight.DrawerIcon = (MudColor)Colors.Gray.Lighten5;
+            PaletteLight.Warning = (MudColor)Colors.DeepOrange.Darken2;
             PaletteDark.Primary = new("#3C725A");
             PaletteDark.Secondary = new("#A58357");
             PaletteDark.Tertiary = new("#934D63");
             PaletteDark.AppbarBackground = PaletteDark.Primary;
             // Dark mode reuses the light app bar text so both modes show the same near-white on
             // the green bar.
-            PaletteDark.AppbarText = Palette.AppbarText;
-            PaletteDark.TextPrimary = (MudColor)Colors.Grey.Lighten4;
-            PaletteDark.TextSecondary = (MudColor)Colors.Grey.Lighten4;
-            PaletteDark.PrimaryContrastText = (MudColor)Colors.Grey.Lighten4;
+            PaletteDark.AppbarText = PaletteLight.AppbarText;
+            PaletteDark.TextPrimary = (MudColor)Colors.Gray.Lighten4;
+            PaletteDark.TextSecondary = (MudColor)Colors.Gray.Lighten4;
+            PaletteDark.PrimaryContrastText = (MudColor)Colors.Gray.Lighten4;
         }
 	}
 }
