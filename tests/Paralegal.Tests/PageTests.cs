@@ -1,4 +1,5 @@
 using System.Linq;
+using AngleSharp.Dom;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
@@ -67,13 +68,13 @@ namespace Paralegal.Tests
             var headers = cut.FindAll(".mud-theme-secondary").Select(h => h.TextContent);
             Assert.Equal(new[] { "Phi Theta Kappa Honor Society", "President's List", "Dean's List", "LSPG Scholarship" }, headers);
 
-            var duty = cut.FindAll(".mud-expand-panel").Single(p => p.QuerySelector(".mud-expand-panel-header").TextContent.StartsWith("Worked closely"));
-            Assert.DoesNotContain("mud-panel-expanded", duty.ClassName);
+            IElement Duty() => cut.FindAll(".mud-expand-panel").Single(p => p.QuerySelector(".mud-expand-panel-header").TextContent.StartsWith("Worked closely"));
+            Assert.DoesNotContain("mud-panel-expanded", Duty().ClassName);
 
-            duty.QuerySelector(".mud-expand-panel-header").Click();
+            Duty().QuerySelector(".mud-expand-panel-header").Click();
 
-            duty = cut.FindAll(".mud-expand-panel.mud-panel-expanded").Single(p => p.QuerySelector(".mud-expand-panel-header").TextContent.StartsWith("Worked closely"));
-            Assert.Contains("As a specialist, my focus was on working one-on-one", duty.TextContent);
+            Assert.Contains("mud-panel-expanded", Duty().ClassName);
+            Assert.Contains("As a specialist, my focus was on working one-on-one", Duty().TextContent);
         }
 
         [Fact]
