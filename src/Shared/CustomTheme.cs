@@ -1,5 +1,4 @@
 using MudBlazor;
-using MudBlazor.Utilities;
 
 namespace Paralegal.Shared
 {
@@ -17,10 +16,10 @@ namespace Paralegal.Shared
             // Copies the colour value at construction, so a later change to Primary does not carry
             // over.
             PaletteLight.AppbarBackground = PaletteLight.Primary;
-            PaletteLight.AppbarText = (MudColor)Colors.Gray.Lighten5;
-            PaletteLight.TextPrimary = (MudColor)Colors.Gray.Darken4;
-            PaletteLight.DrawerIcon = (MudColor)Colors.Gray.Lighten5;
-            PaletteLight.Warning = (MudColor)Colors.DeepOrange.Darken2;
+            PaletteLight.AppbarText = Colors.Gray.Lighten5;
+            PaletteLight.TextPrimary = Colors.Gray.Darken4;
+            PaletteLight.DrawerIcon = Colors.Gray.Lighten5;
+            PaletteLight.Warning = Colors.DeepOrange.Darken2;
             PaletteDark.Primary = new("#3C725A");
             PaletteDark.Secondary = new("#A58357");
             PaletteDark.Tertiary = new("#934D63");
@@ -28,9 +27,9 @@ namespace Paralegal.Shared
             // Dark mode reuses the light app bar text so both modes show the same near-white on
             // the green bar.
             PaletteDark.AppbarText = PaletteLight.AppbarText;
-            PaletteDark.TextPrimary = (MudColor)Colors.Gray.Lighten4;
-            PaletteDark.TextSecondary = (MudColor)Colors.Gray.Lighten4;
-            PaletteDark.PrimaryContrastText = (MudColor)Colors.Gray.Lighten4;
+            PaletteDark.TextPrimary = Colors.Gray.Lighten4;
+            PaletteDark.TextSecondary = Colors.Gray.Lighten4;
+            PaletteDark.PrimaryContrastText = Colors.Gray.Lighten4;
         }
 	}
 }
