@@ -44,11 +44,9 @@ namespace Paralegal.Pages
                     row.AddAttribute(10, "ChildContent", (RenderFragment)(side =>
                     {
                         side.OpenComponent<MudImage>(11);
-                        // Height and Width are nullable ints on the image, so the literals are
-                        // cast to int? to match the attribute type exactly.
                         side.AddAttribute(12, "Src", "/res/images/headshot.png");
-                        side.AddAttribute(13, "Height", (int?)500);
-                        side.AddAttribute(14, "Width", (int?)400);
+                        side.AddAttribute(13, "Height", 500);
+                        side.AddAttribute(14, "Width", 400);
                         side.CloseComponent();
 
                         side.OpenComponent<MudStack>(15);

@@ -54,7 +54,7 @@ namespace Paralegal.Pages.CustomComponents
 			builder.AddAttribute(5, "ChildContent", (RenderFragment)(paper =>
 			{
 				paper.OpenComponent<MudStack>(6);
-				paper.AddAttribute(7, "AlignItems", (AlignItems?)AlignItems.Center);
+				paper.AddAttribute(7, "AlignItems", AlignItems.Center);
 				paper.AddAttribute(8, "ChildContent", (RenderFragment)(stack =>
 				{
 					stack.OpenComponent<MudPaper>(9);
